@@ -17,7 +17,7 @@ public class MainMenu : MonoBehaviour {
 	}
 
 
-	void OnGui(){
+	void OnGUI(){
 		// Rect takes x, y, width and height in pixels from the top-left.
 		GUI.Button (new Rect (207, 61, 160, 30), "Play");
 		
