@@ -26,7 +26,6 @@ public class ProgressTests : GameTest
         Assert.True(File.Exists(SaveFile));
 
         Engine.Reset();
-        Engine.DataPath = dataPath;
         Add<GameControl>();
         Add<GameLoadSaver>().loadData = true;
         Engine.Frame(1 / 60f);

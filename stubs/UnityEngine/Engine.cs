@@ -198,8 +198,11 @@ namespace UnityEngine
             }
             else if (o is Component c)
             {
-                if (c is MonoBehaviour b && b.enabled) Send(b, "OnDisable");
-                if (c is MonoBehaviour) Send(c, "OnDestroy");
+                if (c is MonoBehaviour b)
+                {
+                    if (b.enabled) Send(b, "OnDisable");
+                    Send(b, "OnDestroy");
+                }
                 c.gameObject.components.Remove(c);
             }
             o.destroyed = true;
