@@ -52,17 +52,6 @@ public class ButtonActivator : MonoBehaviour {
         btn01Green.enabled = true;
         btn01Red.enabled = false;
 
-        //check level passings
-        int intLevel01 = PlayerPrefs.GetInt("level01IsPassed");
-        Debug.Log("File -> Level 01 is passed: " + intLevel01);
-        if(intLevel01 == 1){
-            btn02Green.enabled = true;
-            btn02Red.enabled = false;
-        }else{
-            btn02Green.enabled = false;
-            btn02Red.enabled = true;
-        }
-
         //Start  & reset for off prefab images
         btn02Green.enabled = false;
         btn02Red.enabled = false;
@@ -78,5 +67,16 @@ public class ButtonActivator : MonoBehaviour {
 
         btn06Green.enabled = false;
         btn06Red.enabled = false;
+
+        //check level passings
+        int intLevel01 = PlayerPrefs.GetInt("level01IsPassed");
+        Debug.Log("File -> Level 01 is passed: " + intLevel01);
+        if(intLevel01 == 1){
+            btn02Green.enabled = true;
+            btn02Red.enabled = false;
+        }else{
+            btn02Green.enabled = false;
+            btn02Red.enabled = true;
+        }
     }
 }

@@ -83,12 +83,12 @@ public class ProgressTests : GameTest
     }
 
     [Fact]
-    public void ButtonActivatorShowsLevelOneGreen()
+    public void ButtonActivatorShowsLevelOneGreenAndLevelTwoByItsSavedPass()
     {
         ButtonActivator buttons = Add<ButtonActivator>();
         RawImage[] images = Images(buttons);
         PlayerPrefs.SetInt("level01IsPassed", 1);
         Engine.Frame(1 / 60f);
-        Assert.Equal("01" + new string('0', 10), Lit(images));
+        Assert.Equal("0101" + new string('0', 8), Lit(images));
     }
 }
