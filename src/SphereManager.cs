@@ -28,7 +28,6 @@ public class SphereManager : MonoBehaviour {
 	void Start () {
 		// This replaces any Text set in the inspector, so this object must carry its own Text.
 		text = GetComponent<Text>();
-        GameControl.gameControl.level02IsPassed = true;
         // The count is shared through CentralData, so it is zeroed here to count from zero in each
         // level.
         CentralData.centralData.destroyedBalls = 0;

@@ -174,6 +174,7 @@ public class LevelTests : GameTest
         manager.levelName = "level05";
         RawImage[] blocks = Images(manager);
         Engine.Frame(1 / 60f);
+        Assert.False(GameControl.gameControl.level02IsPassed);
 
         CentralData.centralData.destroyedBalls = 3;
         Engine.Frame(1 / 60f);
