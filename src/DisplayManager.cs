@@ -67,10 +67,9 @@ public class DisplayManager : MonoBehaviour
 
     void FixedUpdate() 
     {        
-        // Inside FixedUpdate, Time.deltaTime is the fixed timestep, so the displayed figure scales
-        // with it. At a 0.02 s step, 10 m/s shows as 10 / 0.02 / 13.6 ≈ 36.
-        carSpeed = rb.velocity.magnitude/Time.deltaTime;
-        carSpeed = carSpeed/13.6f;
+        // The velocity is in metres a second, and 3.6 times that is km/h: 10 m/s shows as 36.
+        carSpeed = rb.velocity.magnitude;
+        carSpeed = carSpeed*3.6f;
     }
 
     void OnCollisionEnter(Collision col)

@@ -26,10 +26,9 @@ public class SpeedManager : MonoBehaviour
 
 	void FixedUpdate()
 	{
-		// In FixedUpdate Time.deltaTime is the fixed step, so a magnitude of 5 with a 0.02 step
-		// gives 250, and the next division makes that about 18.4.
-		speed = rb.velocity.magnitude / Time.deltaTime;
-		speed = speed / 13.6f;
+		// The velocity is in metres a second, and 3.6 times that is km/h: a magnitude of 5 gives 18.
+		speed = rb.velocity.magnitude;
+		speed = speed * 3.6f;
 	}
 
 	void Awake ()

@@ -65,11 +65,12 @@ public class LevelTests : GameTest
         Transform car = new GameObject("Car").transform;
         DisplayManager display = Level("level02", car);
         car.position = new Vector3(0, 0, 5400);
+        display.rb.velocity = new Vector3(0, 0, 27.8f);
         Engine.Frame(1 / 60f);
         CentralData.centralData.destroyedBalls = 7;
         Engine.Frame(1 / 60f);
         Assert.Equal("", Scene);
-        Assert.Equal("45 / 46 | 0 KM/U | 5400 / ---- | 7 / 8", Hud(display));
+        Assert.Equal("45 / 46 | 100 KM/U | 5400 / ---- | 7 / 8", Hud(display));
 
         CentralData.centralData.destroyedBalls = 8;
         Engine.Frame(1 / 60f);
@@ -222,7 +223,7 @@ public class LevelTests : GameTest
     {
         SpeedManager speed = WithText<SpeedManager>(out Text speedText);
         speed.rb = Add<Rigidbody>();
-        speed.rb.velocity = new Vector3(0, 0, 27.3f);
+        speed.rb.velocity = new Vector3(0, 0, 27.8f);
         RawImage[] blocks = Images(speed);
         DistanceMeasure measure = WithText<DistanceMeasure>(out Text distanceText);
         measure.otherObject = new GameObject("Other").transform;
