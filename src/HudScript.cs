@@ -20,7 +20,7 @@ public class HudScript : MonoBehaviour {
 		count = 0;
 		// The leading slash makes Find match only a root object. A null result throws on
 		// GetComponent.
-		scriptText = GameObject.Find("/VirtualDisplay/TextScore").GetComponent("Text (Script)");
+		scriptText = GameObject.Find("/VirtualDisplay/TextScore").GetComponent("Text");
 		
 	     UnityEngine.UI.Text foo = fooText.GetComponent<UnityEngine.UI.Text>();
 
@@ -37,6 +37,7 @@ public class HudScript : MonoBehaviour {
 	void setCountText(){
 		string s = count.ToString();
 		Text = "Count: " + s;
+		((UnityEngine.UI.Text)scriptText).text = Text;
 	}
 	
 	// Update is called once per frame

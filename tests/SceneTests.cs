@@ -7,7 +7,7 @@ using Xunit;
 public class SceneTests : GameTest
 {
     [Fact]
-    public void EachWPressCountsOnceAndTheHudWritesItsGreeting()
+    public void EachWPressCountsOnceAndTheHudWritesItsCountAndGreeting()
     {
         GameObject display = new GameObject("VirtualDisplay");
         Text score = Add<Text>("TextScore");
@@ -22,6 +22,7 @@ public class SceneTests : GameTest
         Engine.SetKey(KeyCode.W, true);
         Run(0.5f);
         Assert.Equal("Score: 1", scoreText.text);
+        Assert.Equal("Count: 1", score.text);
         Assert.Equal(1, PointScript.playerScore);
         Assert.Equal("Hey, I'm some randoms score !!", greeting.text);
     }
