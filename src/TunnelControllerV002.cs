@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Moves a rigidbody craft along its local forward axis and rolls it toward a target rotation that
-/// key presses step by 2 degrees per frame.
+/// key presses step by 2 degrees per fiftieth of a second.
 /// </summary>
 public class TunnelControllerV002 : MonoBehaviour
 {
@@ -36,27 +36,29 @@ public class TunnelControllerV002 : MonoBehaviour
 			print ("up key was pressed");
 			// Thrust pushes along negative forward, so "up" moves the craft backward along its own
 			// forward axis.
-			rb.AddForce(-transform.forward * thrust);
+			rb.AddForce(-transform.forward * thrust * Time.deltaTime / Time.fixedDeltaTime);
+			GuiBtnGas = false;
 		} 
 
 		if (Input.GetKey(KeyCode.DownArrow)) 
 		{
 			print ("down key was pressed");
-			rb.AddForce(transform.forward * thrust);
+			rb.AddForce(transform.forward * thrust * Time.deltaTime / Time.fixedDeltaTime);
 		}
 
 
 		if (Input.GetKey(KeyCode.LeftArrow)) 
 		{
 			print ("left key was pressed");
-			// Rolls are applied every frame the key is held, so roll rate depends on frame rate.
-			targetRotation *= Quaternion.AngleAxis(2, Vector3.forward);
+			// The target steps 2 degrees for each fiftieth of a second the key is held, whatever the
+			// frame rate.
+			targetRotation *= Quaternion.AngleAxis(2 * 50 * Time.deltaTime, Vector3.forward);
 		}
 
 		if (Input.GetKey(KeyCode.RightArrow)) 
 		{
 			print ("right key was pressed");
-			targetRotation *= Quaternion.AngleAxis(2, Vector3.back);
+			targetRotation *= Quaternion.AngleAxis(2 * 50 * Time.deltaTime, Vector3.back);
 		}
 
 		float stickHorizontal = joystick.Horizontal ();
@@ -88,13 +90,12 @@ public class TunnelControllerV002 : MonoBehaviour
 
 		if (GUI.Button (new Rect (touchPos.x, touchPos.y, 300, 60), "Geef Gas")) 
 		{
-			// GUI.Button is true only on the release event, so gas lasts at most one frame per
-			// click.
+			// GUI.Button is true only on the release event, so the flag holds until Update has
+			// given gas for one frame.
 			GuiBtnGas = true;
 		} 
 		else 
 		{
-			GuiBtnGas = false;
 		}
 	}
 }

@@ -40,26 +40,26 @@ public class TunnelControllerV003 : MonoBehaviour {
 		{
 			print ("up key was pressed");
 			// Without OnGUI here GuiBtnGas is never set, so only the up arrow gives thrust.
-			rb.AddForce(-transform.forward * thrust);
+			rb.AddForce(-transform.forward * thrust * Time.deltaTime / Time.fixedDeltaTime);
 		} 
 
 		if (Input.GetKey(KeyCode.DownArrow))				// Backwards
 		{
 			print ("down key was pressed");
-			rb.AddForce(transform.forward * thrust);
+			rb.AddForce(transform.forward * thrust * Time.deltaTime / Time.fixedDeltaTime);
 		}
 
 
 		if (Input.GetKey(KeyCode.LeftArrow)) 
 		{
 			print ("left key was pressed");
-			targetRotation *= Quaternion.AngleAxis(2, Vector3.forward);
+			targetRotation *= Quaternion.AngleAxis(2 * 50 * Time.deltaTime, Vector3.forward);
 		}
 
 		if (Input.GetKey(KeyCode.RightArrow)) 
 		{
 			print ("right key was pressed");
-			targetRotation *= Quaternion.AngleAxis(2, Vector3.back);
+			targetRotation *= Quaternion.AngleAxis(2 * 50 * Time.deltaTime, Vector3.back);
 		}
 			
 		// With smooth 1 the rotation eases toward the target rather than snapping to it.

@@ -103,8 +103,10 @@ public class CarTests : GameTest
         Assert.True(Roll(car.transform) > 0);
     }
 
-    [Fact]
-    public void ArrowKeysPushAndRollTheCraft()
+    [Theory]
+    [InlineData(60)]
+    [InlineData(120)]
+    public void ArrowKeysPushAndRollTheCraftAlikeAtAnyFrameRate(int fps)
     {
         TunnelControllerV001 v1 = Add<TunnelControllerV001>();
         v1.gameObject.AddComponent<Rigidbody>();
@@ -114,13 +116,17 @@ public class CarTests : GameTest
         v3.gameObject.AddComponent<Rigidbody>();
         Engine.SetKey(KeyCode.UpArrow, true);
         Engine.SetKey(KeyCode.LeftArrow, true);
-        Run(1);
+        for (int i = 0; i < fps; i++)
+        {
+            Engine.Frame(1f / fps);
+        }
 
-        // Up pushes along -forward, and V001 rolls turnSpeed degrees a frame.
-        Assert.True(v1.rb.velocity.z < 0);
-        Assert.Equal(120, Roll(v1.transform), 1);
-        Assert.True(v3.rb.velocity.z < 0);
-        Assert.InRange(Roll(v3.transform), 1f, 119f);
+        // In a second up pushes thrust along -forward (the last frame's push is still to come),
+        // V001 rolls turnSpeed degrees each fiftieth, and V003 eases toward 100 degrees.
+        Assert.Equal(-3, v1.rb.velocity.z, 0.06);
+        Assert.Equal(100, Roll(v1.transform), 1);
+        Assert.Equal(-3, v3.rb.velocity.z, 0.06);
+        Assert.Equal(36.5, Roll(v3.transform), 0.5);
     }
 
     [Fact]
@@ -134,7 +140,7 @@ public class CarTests : GameTest
         Engine.SetKey(KeyCode.LeftArrow, false);
         Assert.InRange(Roll(craft.transform), 1f, 30f);
         Run(10);
-        Assert.Equal(60, Roll(craft.transform), 0);
+        Assert.Equal(50, Roll(craft.transform), 0);
 
         Engine.SetTouches(new Vector2(100, 150));
         Engine.Frame(1 / 60f);
@@ -142,9 +148,9 @@ public class CarTests : GameTest
         Assert.Equal((100f, Screen.height - 150f), (gas.x, gas.y));
         Assert.Equal(0, craft.rb.velocity.z);
 
-        // One click gives thrust in the next frame only.
+        // One click gives a frame's thrust in the next frame only.
         Engine.Click("Geef Gas");
         Run(1);
-        Assert.Equal(-craft.thrust * Engine.FixedStep, craft.rb.velocity.z, 4);
+        Assert.Equal(-craft.thrust / 60, craft.rb.velocity.z, 4);
     }
 }

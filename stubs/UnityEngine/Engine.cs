@@ -68,10 +68,11 @@ namespace UnityEngine
                 else if ((r.wait -= deltaTime) <= 0) Advance(r);
             }
 
-            // 4. GUI.
+            // 4. GUI: a click is an event pass of its own, then the repaint pass draws.
+            if (clicks.Count > 0) Each("OnGUI");
+            clicks.Clear();
             Drawn.Clear();
             Each("OnGUI");
-            clicks.Clear();
             Input.down.Clear();
 
             // 5. Destroys that are due, then a requested scene.
@@ -97,7 +98,7 @@ namespace UnityEngine
 
         public static void SetTilt(Vector3 acceleration) => Input.acceleration = acceleration;
         public static void SetTouches(params Vector2[] positions) => Input.touches = positions.Select(p => new Touch { position = p }).ToArray();
-        /// <summary>GUI.Button with this text returns true in the next frame.</summary>
+        /// <summary>GUI.Button with this text returns true in the next frame's event pass.</summary>
         public static void Click(string text) => clicks.Add(text);
 
         /// <summary>Destroys every object, kept ones too, without messages, and clears the engine's state.</summary>

@@ -31,5 +31,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
+        public static float fixedDeltaTime => Engine.FixedStep;
     }
 }
