@@ -116,10 +116,7 @@ public class CarTests : GameTest
         v3.gameObject.AddComponent<Rigidbody>();
         Engine.SetKey(KeyCode.UpArrow, true);
         Engine.SetKey(KeyCode.LeftArrow, true);
-        for (int i = 0; i < fps; i++)
-        {
-            Engine.Frame(1f / fps);
-        }
+        Run(1, fps);
 
         // In a second up pushes thrust along -forward (the last frame's push is still to come),
         // V001 rolls turnSpeed degrees each fiftieth, and V003 eases toward 100 degrees.

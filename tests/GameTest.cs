@@ -45,11 +45,11 @@ public abstract class GameTest : IDisposable
         return text.gameObject.AddComponent<T>();
     }
 
-    protected static void Run(float seconds)
+    protected static void Run(float seconds, int fps = 60)
     {
-        for (int i = 0; i < Math.Round(seconds * 60); i++)
+        for (int i = 0; i < Math.Round(seconds * fps); i++)
         {
-            Engine.Frame(1 / 60f);
+            Engine.Frame(1f / fps);
         }
     }
 
