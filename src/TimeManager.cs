@@ -49,10 +49,10 @@ public class TimeManager : MonoBehaviour
 		// The cast truncates toward zero, so both 0.9 and -0.5 show 0.
 		int intTime = (int)timeLeft;
 		text.text = intTime + " Sec.";
-		SetSpeedBlocks ();
+		SetTimeBlocks ();
 	}
 
-	void SetSpeedBlocks()
+	void SetTimeBlocks()
 	{
 		// Dividing by 11 gives ten blocks: with 46 s one block is about 4.18 s, all ten are lit
 		// from about 41.8 s, and none are lit below about 4.18 s.
