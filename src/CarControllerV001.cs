@@ -250,23 +250,13 @@ public class CarControllerV001 : MonoBehaviour
     /// </summary>
     private float calculateStationarySoundVolume(float inCurrentNumber, float inMaxNumber)
     {
-        float currentNumber = inCurrentNumber;
-        float maxNumber = inMaxNumber;
-        float tempFloat = 0f;  ;
-
-        tempFloat = Mathf.Abs(currentNumber/maxNumber);
-
-        return tempFloat;
+        return Mathf.Abs(inCurrentNumber/inMaxNumber);
     }
 
     private float calculatePitch(float inCurrentNumber, float inMaxNumber)
     {
-        float currentNumber = inCurrentNumber;
-        float maxNumber = inMaxNumber;
-        float tempFloat = 0f;  ;
-
         // Ranges from 1 at rest to 2 at the band top; 77 in band 1 gives 2.
-        tempFloat = Mathf.Abs(currentNumber/maxNumber) + 1;
+        float tempFloat = Mathf.Abs(inCurrentNumber/inMaxNumber) + 1;
 
         if(tempFloat > 2f)
         {

@@ -21,7 +21,7 @@ public class Explosion : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter ()
 	{
-		GameObject clone = (GameObject)Instantiate (explosion, transform.position, Quaternion.identity);
+		Instantiate (explosion, transform.position, Quaternion.identity);
 		Destroy (gameObject, 1);
 	}
 	

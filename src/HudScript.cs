@@ -35,8 +35,7 @@ public class HudScript : MonoBehaviour {
 	}
 	
 	void setCountText(){
-		string s = count.ToString();
-		Text = "Count: " + s;
+		Text = "Count: " + count;
 		((UnityEngine.UI.Text)scriptText).text = Text;
 	}
 	

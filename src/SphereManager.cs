@@ -50,7 +50,6 @@ public class SphereManager : MonoBehaviour {
 	void Update () {
 
         float fGoalEnds = intMaxGoalBalls;
-        float fOneElevenths = fGoalEnds / 11;
         int iScriptDestroyedBalls = CentralData.centralData.destroyedBalls;
 
         text.text = "BALLS: " + iScriptDestroyedBalls;
